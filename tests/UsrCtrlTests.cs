@@ -39,7 +39,7 @@ namespace UsrCtrlTests {
     }
 
     [Fact]
-    public void CompactHeightHidesAllAndSelectsAddition() {
+    public void CompactHeightHidesAllAndHeight108RestoresIt() {
       GrpCalKind g = new GrpCalKind();
       using(Host(g)) {
         RadioButton all = Find<RadioButton>(g, "radKind0");
@@ -65,6 +65,12 @@ namespace UsrCtrlTests {
         Assert.Equal(2, g.CalKind);
         Assert.Equal(2, changed);
         Assert.Equal(new[] { 30, 52, 74 }, new[] { add.Top, sub.Top, mul.Top });
+
+        g.Height = 108;
+        Assert.True(all.Visible && all.Checked);
+        Assert.Equal(0, g.CalKind);
+        Assert.Equal(3, changed);
+        Assert.Equal(new[] { 38, 60, 82 }, new[] { add.Top, sub.Top, mul.Top });
       }
     }
 

@@ -193,9 +193,9 @@ namespace UsrCtrl {
         radKind1.Checked = true;
         radKind0.Visible = false;
       }
-      // Only height 110 brings "all" back and reselects it; other heights keep the current choice
-      // and visibility.
-      if(h==110) {
+      // Height 108 brings "all" back and reselects it; other heights keep the current choice and
+      // visibility.
+      if(h==108) {
         this.calKind = KIND_ALL;
         radKind0.Visible = true;
         radKind1.Checked = false;
